@@ -1,0 +1,20 @@
+using System.Data.Entity;
+
+namespace ProjetoTorneio.Infra.Data.Context
+{
+    /// <summary>
+    /// Saving, transaction control and access to the shared context for repositories.
+    /// </summary>
+    public interface IUnitOfWork
+    {
+        /// <summary>
+        /// Returns the number of rows written, or 0 on failure.
+        /// </summary>
+        int Salvar();
+        DbContext Db { get; }
+        void IniciarTransacao();
+        void SalvarTransacao();
+        void DesfazerTransacao();
+        void Dispose();
+    }
+}
