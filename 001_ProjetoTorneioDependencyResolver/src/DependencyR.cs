@@ -1,4 +1,5 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using ProjetoTorneio.Application.AppService;
 using ProjetoTorneio.Application.Interfaces;
 using ProjetoTorneio.Domain.Interfaces.Repositories;

@@ -3,7 +3,6 @@ namespace ProjetoTorneio.Infra.Data.Migrations {
     using System;
     using System.Data.Entity.Migrations;
     
-    [System.CodeDom.Compiler.GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class Initial : DbMigration {
         public override void Up() {
             CreateTable("dbo.Academias", c => new {Id = c.Int(nullable: false, identity: true), Nome = c.String(nullable: false, maxLength: 200), Apelido = c.String(maxLength: 50), Endereco = c.String(maxLength: 200), Numero = c.Int(nullable: false), Bairro = c.String(maxLength: 100), Site = c.String(maxLength: 50), EmailPrincipal = c.String(maxLength: 50), EmailPag = c.String(maxLength: 50), FonePrincipal = c.String(maxLength: 200), FonePag = c.String(maxLength: 100), CPFCNPJ = c.Int(nullable: false), TreinadorPrinc = c.String(maxLength: 200), DataCriacao = c.DateTime(nullable: false), UsuarioModificacao = c.String(maxLength: 200), CidadeId = c.Int(nullable: false)}).PrimaryKey(t => t.Id).ForeignKey("dbo.Cidades", t => t.CidadeId)

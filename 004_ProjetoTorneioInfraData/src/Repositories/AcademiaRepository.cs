@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ProjetoTorneio.Domain.Entities;
-using ProjetoTorneio.Domain.Entities.ValueObjects;
 using ProjetoTorneio.Domain.Interfaces.Repositories;
 using ProjetoTorneio.Infra.Data.Context;
 using System.Data.Entity;

@@ -1,0 +1,16 @@
+using ProjetoTorneio.Domain.Entities;
+using System.Collections.Generic;
+
+namespace ProjetoTorneio.Domain.Interfaces.Services
+{
+    public interface IAcademiaService : IServiceBase<Academia>
+    {
+        IEnumerable<Academia> PesquisarPorNome(string nome, bool somenteAtivas);
+
+        IEnumerable<Academia> PesquisarPorNome(string nome, int codigoAcademia, bool somenteAtivas);
+
+        IEnumerable<Academia> PesquisarPorCodigo(int codigoAcademia, bool somenteAtivas);
+
+        object SelecionarB(int id);
+    }
+}

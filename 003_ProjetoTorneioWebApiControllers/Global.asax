@@ -1,0 +1,1 @@
+<%@ Application Inherits="ProjetoTorneio.WebApi.WebApiApplication" Language="C#" %>

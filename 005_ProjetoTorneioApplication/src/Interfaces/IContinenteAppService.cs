@@ -1,0 +1,8 @@
+using ProjetoTorneio.Domain.Entities;
+
+namespace ProjetoTorneio.Application.Interfaces
+{
+    public interface IContinenteAppService : IAppServiceBase<Continente>
+    {
+    }
+}
