@@ -40,6 +40,29 @@ namespace ProjetoTorneio.Tests
             return Container.CreateChildContainer().Resolve<T>();
         }
 
+        /// <summary>
+        /// A city (with its state, country and continent) and a graduation, which academies and
+        /// athletes point at; both get Id 1.
+        /// </summary>
+        public void CadastrarCidadeEGraduacao()
+        {
+            Executar("INSERT INTO Continentes (Nome) VALUES ('AMÉRICA DO SUL');" +
+                     "INSERT INTO Paises (Nome, ContinenteId) VALUES ('BRASIL', 1);" +
+                     "INSERT INTO Estados (Sigla, PaisId) VALUES ('SP', 1);" +
+                     "INSERT INTO Cidades (Nome, EstadoId) VALUES ('SANTOS', 1);" +
+                     "INSERT INTO Graduacoes (Nome) VALUES ('FAIXA PRETA');");
+        }
+
+        /// <summary>
+        /// The entity as a client sends it back: written to JSON and read again, detached from
+        /// the context that loaded it.
+        /// </summary>
+        public static T Copia<T>(T entidade)
+        {
+            var ajustes = new Newtonsoft.Json.JsonSerializerSettings { ReferenceLoopHandling = Newtonsoft.Json.ReferenceLoopHandling.Ignore };
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(entidade, ajustes));
+        }
+
         public void Executar(string sql, params object[] valores)
         {
             using (var conexao = new SQLiteConnection("data source=" + Path.Combine(Pasta, "torneio.db")))

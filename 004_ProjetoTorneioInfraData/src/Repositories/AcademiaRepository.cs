@@ -112,7 +112,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
         {
             IEnumerable<Academia> list;
             if (somenteAtivas)
-                list = dbSet.Where(a => a.Id == codigoAcademia && a.Ativo.GetValueOrDefault(0) > 0)
+                list = dbSet.Where(a => a.Id == codigoAcademia && (a.Ativo ?? 0) > 0)
                 .Include(c => c.Cidade.Estado)
                 .Include(a => a.ResponsaveisAcademia.Select(r => r.Responsavel))
                 .OrderBy(a => a.Nome)

@@ -36,8 +36,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             return dbSet.Where(r => r.AcademiaId == codigoAcademia)
                 .Include(d => d.Atleta.Usuario)
                 .OrderBy(r => r.Atleta.Nome)
-                .ToList()
-                .DefaultIfEmpty();
+                .ToList();
         }
 
         public override void Excluir(AtletaAcademia obj)
@@ -128,7 +127,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
                 obj.Atleta.UsuarioId = _usuarioApp.MaiorId();
 
                 obj.Ativo = 1;
-                obj.Atleta.DataNasc = DateTime.Now;
+                obj.Atleta.DataCad = DateTime.Now;
                 obj.DataAtivacao = null;
                 obj.DataInativacao = null;
                 // New accounts start inactive, and the type is 1 for a responsible adult and 2 for
