@@ -25,35 +25,16 @@ namespace ProjetoTorneio.Tests
             _banco.Dispose();
         }
 
-        private Academia NovaAcademia(string nome, string email)
-        {
-            var academia = new Academia { Nome = nome, CidadeId = 1, Email = email, Ativo = 0, DataCad = new DateTime(2001, 1, 1) };
-            _banco.Servico<IAcademiaAppService>().Adicionar(academia);
-            return academia;
-        }
-
-        private AtletaAcademia NovoAtleta(int academiaId, string nome, string email, int? identidade = null, bool responsavel = false)
-        {
-            var link = new AtletaAcademia
-            {
-                AcademiaId = academiaId,
-                Atleta = new Atleta
-                {
-                    Nome = nome, NomeIdent = nome, DataNasc = new DateTime(1990, 5, 17), CidadeId = 1, GraduacaoId = 1,
-                    Identidade = identidade, EResponsavel = responsavel,
-                    Usuario = new Usuario { Email = email, Senha = "segredo", Ativo = 1 }
-                }
-            };
-            _banco.Servico<IAtletaAcademiaAppService>().Adicionar(link);
-            return link;
-        }
-
         [Fact]
         public void Academia_e_cadastrada_ativa_com_a_data_de_hoje_pesquisada_alterada_e_excluida()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
-            var inativa = NovaAcademia("Dojo Antigo", "antigo@exemplo.com");
-            _banco.Executar("UPDATE Academias SET Ativo = 0 WHERE Id = @p0", inativa.Id);
+            var academia = new Academia { Nome = "Dojo Central", CidadeId = 1, Email = "dojo@exemplo.com", Ativo = 0, DataCad = new DateTime(2001, 1, 1) };
+            _banco.Servico<IAcademiaAppService>().Adicionar(academia);
+            var inativa = _banco.CadastrarAcademia("Dojo Antigo", "antigo@exemplo.com");
+            var desativar = _banco.Servico<IAcademiaAppService>();
+            var desativada = desativar.Selecionar(inativa.Id);
+            desativada.Ativo = 0;
+            desativar.Alterar(desativada);
 
             var salva = _banco.Servico<IAcademiaAppService>().Selecionar(academia.Id);
             Assert.Equal(1, salva.Ativo);
@@ -82,7 +63,7 @@ namespace ProjetoTorneio.Tests
             alterar.Alterar(academiaAlterada);
             Assert.Equal("1234-5678", _banco.Servico<IAcademiaAppService>().Selecionar(academia.Id).Telefone);
 
-            var atleta = NovoAtleta(academia.Id, "Rui", "rui@exemplo.com");
+            var atleta = _banco.CadastrarAtleta(academia.Id, "Rui", "rui@exemplo.com");
             var excluir = _banco.Servico<IAcademiaAppService>();
             excluir.Excluir(excluir.Selecionar(academia.Id));
             Assert.Null(_banco.Servico<IAcademiaAppService>().Selecionar(academia.Id));
@@ -98,7 +79,7 @@ namespace ProjetoTorneio.Tests
         [Fact]
         public void Academia_recusa_dados_invalidos_nome_e_email_repetidos()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
             Func<Academia, string> erro = a => Assert.ThrowsAny<Exception>(() => _banco.Servico<IAcademiaAppService>().Adicionar(a)).Message;
 
             Assert.Equal(Mensagens.NomeJaCadastrado, erro(new Academia { Nome = "dojo central", CidadeId = 1, Email = "outro@exemplo.com" }));
@@ -106,7 +87,7 @@ namespace ProjetoTorneio.Tests
             Assert.Equal("Cidade inválida !", erro(new Academia { Nome = "Outro Dojo", Email = "outro@exemplo.com" }));
             Assert.Equal(Mensagens.ObjetoNulo, erro(null));
 
-            var segunda = NovaAcademia("Dojo Norte", "norte@exemplo.com");
+            var segunda = _banco.CadastrarAcademia("Dojo Norte", "norte@exemplo.com");
             segunda.Nome = "Dojo Central";
             Assert.Equal(Mensagens.NomeJaCadastrado, Assert.ThrowsAny<Exception>(() => _banco.Servico<IAcademiaAppService>().Alterar(segunda)).Message);
         }
@@ -120,10 +101,10 @@ namespace ProjetoTorneio.Tests
         [Fact]
         public void Atleta_e_cadastrado_com_usuario_inativo_e_vinculo_pesquisado_listado_alterado_e_excluido()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
-            var outra = NovaAcademia("Dojo Norte", "norte@exemplo.com");
-            var ana = NovoAtleta(academia.Id, "Ana", "ana@exemplo.com", 111, responsavel: true);
-            var bia = NovoAtleta(outra.Id, "Bia", "", 222);
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
+            var outra = _banco.CadastrarAcademia("Dojo Norte", "norte@exemplo.com");
+            var ana = _banco.CadastrarAtleta(academia.Id, "Ana", "ana@exemplo.com", 111, responsavel: true);
+            var bia = _banco.CadastrarAtleta(outra.Id, "Bia", "", 222);
 
             var links = _banco.Servico<IAtletaAcademiaAppService>().PesquisarPorAcademia(academia.Id).ToList();
             var link = Assert.Single(links);
@@ -152,22 +133,22 @@ namespace ProjetoTorneio.Tests
         [Fact]
         public void Atleta_com_email_ou_identidade_repetidos_e_recusado()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
-            NovoAtleta(academia.Id, "Ana", "ana@exemplo.com", 111);
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
+            _banco.CadastrarAtleta(academia.Id, "Ana", "ana@exemplo.com", 111);
 
-            Assert.Equal("Email já existe !", Assert.ThrowsAny<Exception>(() => NovoAtleta(academia.Id, "Outra", "ANA@exemplo.com")).Message);
-            Assert.Equal("Identidade já existe !", Assert.ThrowsAny<Exception>(() => NovoAtleta(academia.Id, "Outra", "", 111)).Message);
-            Assert.Equal("Academia inválida !", Assert.ThrowsAny<Exception>(() => NovoAtleta(0, "Outra", "outra@exemplo.com")).Message);
+            Assert.Equal("Email já existe !", Assert.ThrowsAny<Exception>(() => _banco.CadastrarAtleta(academia.Id, "Outra", "ANA@exemplo.com")).Message);
+            Assert.Equal("Identidade já existe !", Assert.ThrowsAny<Exception>(() => _banco.CadastrarAtleta(academia.Id, "Outra", "", 111)).Message);
+            Assert.Equal("Academia inválida !", Assert.ThrowsAny<Exception>(() => _banco.CadastrarAtleta(0, "Outra", "outra@exemplo.com")).Message);
             Assert.Single(_banco.Servico<IAtletaAcademiaAppService>().PesquisarPorAcademia(academia.Id));
         }
 
         [Fact]
         public void Responsavel_e_cadastrado_pesquisado_listado_alterado_e_excluido_com_o_atleta()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
-            var outra = NovaAcademia("Dojo Norte", "norte@exemplo.com");
-            var ana = NovoAtleta(academia.Id, "Ana", "ana@exemplo.com", responsavel: true);
-            var rui = NovoAtleta(outra.Id, "Rui", "rui@exemplo.com", responsavel: true);
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
+            var outra = _banco.CadastrarAcademia("Dojo Norte", "norte@exemplo.com");
+            var ana = _banco.CadastrarAtleta(academia.Id, "Ana", "ana@exemplo.com", responsavel: true);
+            var rui = _banco.CadastrarAtleta(outra.Id, "Rui", "rui@exemplo.com", responsavel: true);
             var responsavel = new ResponsavelAcademia { AcademiaId = academia.Id, ResponsavelId = ana.AtletaId, Ativo = 1 };
             _banco.Servico<IResponsavelAcademiaAppService>().Adicionar(responsavel);
             _banco.Servico<IResponsavelAcademiaAppService>().Adicionar(new ResponsavelAcademia { AcademiaId = outra.Id, ResponsavelId = rui.AtletaId, Ativo = 1 });
@@ -192,16 +173,19 @@ namespace ProjetoTorneio.Tests
         [Fact]
         public void Usuario_autentica_por_email_e_senha_confere_a_chave_e_da_o_codigo_da_academia()
         {
-            var academia = NovaAcademia("Dojo Central", "dojo@exemplo.com");
-            var ana = NovoAtleta(academia.Id, "Ana", "ana@exemplo.com");
-            _banco.Executar("UPDATE Usuarios SET Chave = 'ABC123' WHERE Id = @p0", ana.Atleta.UsuarioId);
-            _banco.Executar("INSERT INTO Usuarios (Email, Senha, Ativo, Tipo) VALUES ('admin@exemplo.com', 'SENHA', 1, 1)");
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
+            var ana = _banco.CadastrarAtleta(academia.Id, "Ana", "ana@exemplo.com");
+            var chave = _banco.Servico<IUsuarioAppService>();
+            var comChave = chave.Selecionar(ana.Atleta.UsuarioId);
+            comChave.Chave = "abc123";
+            chave.Alterar(comChave);
+            _banco.Servico<IUsuarioAppService>().Adicionar(new Usuario { Email = "admin@exemplo.com", Senha = "senha", Ativo = 1, Tipo = 1 });
             var app = _banco.Servico<IUsuarioAppService>();
 
-            var usuario = app.Autenticar("Ana@Exemplo.com", "segredo");
+            var usuario = app.Autenticar("Ana@Exemplo.com", "ana");
             Assert.Equal(ana.Atleta.UsuarioId, usuario.Id);
             Assert.Null(app.Autenticar("ana@exemplo.com", "errada"));
-            Assert.Null(app.Autenticar("ninguem@exemplo.com", "segredo"));
+            Assert.Null(app.Autenticar("ninguem@exemplo.com", "ana"));
             Assert.Equal(usuario.Id, app.VerificaUsuarioChave("ana@exemplo.com", "abc123").Id);
             Assert.Null(app.VerificaUsuarioChave("ana@exemplo.com", "outra"));
             Assert.Equal(academia.Id, app.RetornaCodigoAcademia(usuario));

@@ -1,7 +1,9 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using ProjetoTorneio.Application.Interfaces;
 using ProjetoTorneio.DependencyResolver;
+using ProjetoTorneio.Domain.Entities;
 using Unity;
 
 namespace ProjetoTorneio.Tests
@@ -46,11 +48,37 @@ namespace ProjetoTorneio.Tests
         /// </summary>
         public void CadastrarCidadeEGraduacao()
         {
-            Executar("INSERT INTO Continentes (Nome) VALUES ('AMÉRICA DO SUL');" +
-                     "INSERT INTO Paises (Nome, ContinenteId) VALUES ('BRASIL', 1);" +
-                     "INSERT INTO Estados (Sigla, PaisId) VALUES ('SP', 1);" +
-                     "INSERT INTO Cidades (Nome, EstadoId) VALUES ('SANTOS', 1);" +
-                     "INSERT INTO Graduacoes (Nome) VALUES ('FAIXA PRETA');");
+            Servico<IContinenteAppService>().Adicionar(new Continente { Nome = "América do Sul" });
+            Servico<IPaisAppService>().Adicionar(new Pais { Nome = "Brasil", ContinenteId = 1 });
+            Servico<IEstadoAppService>().Adicionar(new Estado { Sigla = "SP", PaisId = 1 });
+            Servico<ICidadeAppService>().Adicionar(new Cidade { Nome = "Santos", EstadoId = 1 });
+            Servico<IGraduacaoAppService>().Adicionar(new Graduacao { Nome = "Faixa preta" });
+        }
+
+        /// <summary>
+        /// An academy and, in it, an athlete with a user account, added as the program adds them.
+        /// </summary>
+        public Academia CadastrarAcademia(string nome, string email)
+        {
+            var academia = new Academia { Nome = nome, CidadeId = 1, Email = email };
+            Servico<IAcademiaAppService>().Adicionar(academia);
+            return academia;
+        }
+
+        public AtletaAcademia CadastrarAtleta(int academiaId, string nome, string email, int? identidade = null, bool responsavel = false)
+        {
+            var link = new AtletaAcademia
+            {
+                AcademiaId = academiaId,
+                Atleta = new Atleta
+                {
+                    Nome = nome, NomeIdent = nome, DataNasc = new DateTime(1990, 5, 17), CidadeId = 1, GraduacaoId = 1,
+                    Identidade = identidade, EResponsavel = responsavel,
+                    Usuario = new Usuario { Email = email, Senha = nome, Ativo = 1 }
+                }
+            };
+            Servico<IAtletaAcademiaAppService>().Adicionar(link);
+            return link;
         }
 
         /// <summary>
@@ -63,15 +91,13 @@ namespace ProjetoTorneio.Tests
             return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(entidade, ajustes));
         }
 
-        public void Executar(string sql, params object[] valores)
+        private void Executar(string sql)
         {
             using (var conexao = new SQLiteConnection("data source=" + Path.Combine(Pasta, "torneio.db")))
             using (var comando = conexao.CreateCommand())
             {
                 conexao.Open();
                 comando.CommandText = sql;
-                for (int i = 0; i < valores.Length; i++)
-                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
                 comando.ExecuteNonQuery();
             }
         }

@@ -83,13 +83,11 @@ namespace ProjetoTorneio.Tests
         [Fact]
         public void Torneio_recebe_academias_categorias_inscricoes_organizadores_premios_e_valores()
         {
-            _banco.Executar("INSERT INTO Academias (Nome, CidadeId, Ativo, DataCad) VALUES ('DOJO CENTRAL', 1, 1, '2026-01-01');" +
-                            "INSERT INTO Usuarios (Email, Ativo, Tipo) VALUES ('ana@exemplo.com', 1, 1);" +
-                            "INSERT INTO Atletas (Nome, DataNasc, CidadeId, UsuarioId, Ativo, DataCad, GraduacaoId, EResponsavel) VALUES ('ANA', '1990-05-17', 1, 1, 1, '2026-01-01', 1, 1);" +
-                            "INSERT INTO AtletasAcademia (AcademiaId, AtletaId, Ativo) VALUES (1, 1, 1);" +
-                            "INSERT INTO ResponsaveisAcademia (AcademiaId, ResponsavelId, Ativo) VALUES (1, 1, 1);" +
-                            "INSERT INTO Torneios (Data, Descricao, Status) VALUES ('2027-02-06', 'COPA VERÃO', 1);" +
-                            "INSERT INTO Premiacoes (TorneioId) VALUES (1);");
+            var academia = _banco.CadastrarAcademia("Dojo Central", "dojo@exemplo.com");
+            var ana = _banco.CadastrarAtleta(academia.Id, "Ana", "ana@exemplo.com", responsavel: true);
+            _banco.Servico<IResponsavelAcademiaAppService>().Adicionar(new ResponsavelAcademia { AcademiaId = academia.Id, ResponsavelId = ana.AtletaId, Ativo = 1 });
+            _banco.Servico<ITorneioAppService>().Adicionar(new Torneio { Descricao = "Copa Verão", Data = new DateTime(2027, 2, 6), Status = StatusTorneio.Aberto });
+            _banco.Servico<IPremiacaoAppService>().Adicionar(new Premiacao { TorneioId = 1 });
 
             Assert.Equal(new[] { "{\"Id\":1,\"Academia\":\"DOJO CENTRAL\",\"Torneio\":\"COPA VERÃO\"}" },
                 Cadastro<IAcademiaTorneioAppService, AcademiaTorneio>(new AcademiaTorneio { AcademiaId = 1, TorneioId = 1 },
