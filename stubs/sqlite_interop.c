@@ -4,9 +4,9 @@
  * from the managed assembly's imports (monodis --implmap System.Data.SQLite.dll), is built with
  * gcc against the system's libsqlite3 into every output folder that loads System.Data.SQLite.
  *
- * It defines the *_interop and interop_* entry points that the project's runs call, each over the
- * standard sqlite3 API; the plain sqlite3_* imports resolve through libsqlite3, which this
- * library links. At open it registers the SQL functions that the EF6 provider's SQL calls:
+ * It defines the *_interop entry points that the project's runs call, each over the standard
+ * sqlite3 API; the plain sqlite3_* imports resolve through libsqlite3, which this library links.
+ * At open it registers the SQL functions that the EF6 provider's SQL calls:
  * last_rows_affected() after every insert and update, charindex() for string Contains, and an
  * upper() that also upper-cases the accented Latin letters, as .NET's ToUpper does before a save.
  */
@@ -26,25 +26,19 @@ static void last_rows_affected(sqlite3_context *ctx, int argc, sqlite3_value **a
     sqlite3_result_int(ctx, sqlite3_changes(sqlite3_context_db_handle(ctx)));
 }
 
-/* charindex(needle, haystack [, start]): 1-based byte position of needle in haystack from start,
- * 0 when absent, NULL when an argument is NULL. */
+/* charindex(needle, haystack): 1-based byte position of needle in haystack, 0 when absent, NULL
+ * when an argument is NULL. */
 static void charindex(sqlite3_context *ctx, int argc, sqlite3_value **argv)
 {
     const char *needle = (const char *)sqlite3_value_text(argv[0]);
     const char *haystack = (const char *)sqlite3_value_text(argv[1]);
-    int start = argc > 2 ? sqlite3_value_int(argv[2]) : 1;
     const char *found;
-    if (!needle || !haystack || (argc > 2 && sqlite3_value_type(argv[2]) == SQLITE_NULL)) {
+    (void)argc;
+    if (!needle || !haystack) {
         sqlite3_result_null(ctx);
         return;
     }
-    if (start < 1)
-        start = 1;
-    if (start > (int)strlen(haystack) + 1) {
-        sqlite3_result_int(ctx, 0);
-        return;
-    }
-    found = strstr(haystack + start - 1, needle);
+    found = strstr(haystack, needle);
     sqlite3_result_int(ctx, found ? (int)(found - haystack) + 1 : 0);
 }
 
@@ -82,7 +76,6 @@ int sqlite3_open_interop(const char *filename, const char *vfs, int flags, int e
     if (rc == SQLITE_OK) {
         sqlite3_create_function(*db, "last_rows_affected", 0, SQLITE_UTF8, 0, last_rows_affected, 0, 0);
         sqlite3_create_function(*db, "charindex", 2, SQLITE_UTF8 | SQLITE_DETERMINISTIC, 0, charindex, 0, 0);
-        sqlite3_create_function(*db, "charindex", 3, SQLITE_UTF8 | SQLITE_DETERMINISTIC, 0, charindex, 0, 0);
         sqlite3_create_function(*db, "upper", 1, SQLITE_UTF8 | SQLITE_DETERMINISTIC, 0, upper, 0, 0);
     }
     return rc;
@@ -100,7 +93,6 @@ int sqlite3_prepare_interop(sqlite3 *db, const char *sql, int nbytes, sqlite3_st
 int sqlite3_finalize_interop(sqlite3_stmt *stmt) { return sqlite3_finalize(stmt); }
 int sqlite3_reset_interop(sqlite3_stmt *stmt) { return sqlite3_reset(stmt); }
 int sqlite3_changes_interop(sqlite3 *db) { return sqlite3_changes(db); }
-int sqlite3_malloc_size_interop(void *p) { return (int)sqlite3_msize(p); }
 
 const char *sqlite3_errmsg_interop(sqlite3 *db, int *len) { return with_length(sqlite3_errmsg(db), len); }
 
@@ -119,55 +111,9 @@ const char *sqlite3_column_decltype_interop(sqlite3_stmt *stmt, int i, int *len)
     return with_length(sqlite3_column_decltype(stmt, i), len);
 }
 
-const char *sqlite3_column_database_name_interop(sqlite3_stmt *stmt, int i, int *len)
-{
-    return with_length(sqlite3_column_database_name(stmt, i), len);
-}
-
-const char *sqlite3_column_table_name_interop(sqlite3_stmt *stmt, int i, int *len)
-{
-    return with_length(sqlite3_column_table_name(stmt, i), len);
-}
-
-const char *sqlite3_column_origin_name_interop(sqlite3_stmt *stmt, int i, int *len)
-{
-    return with_length(sqlite3_column_origin_name(stmt, i), len);
-}
-
 const unsigned char *sqlite3_column_text_interop(sqlite3_stmt *stmt, int i, int *len)
 {
     const unsigned char *text = sqlite3_column_text(stmt, i);
     *len = sqlite3_column_bytes(stmt, i);
     return text;
 }
-
-const unsigned char *sqlite3_value_text_interop(sqlite3_value *value, int *len)
-{
-    const unsigned char *text = sqlite3_value_text(value);
-    *len = sqlite3_value_bytes(value);
-    return text;
-}
-
-int sqlite3_table_column_metadata_interop(sqlite3 *db, const char *dbName, const char *table, const char *column,
-    const char **dataType, const char **collSeq, int *notNull, int *primaryKey, int *autoInc, int *dtLen, int *csLen)
-{
-    int rc = sqlite3_table_column_metadata(db, dbName, table, column, dataType, collSeq, notNull, primaryKey, autoInc);
-    if (rc == SQLITE_OK) {
-        with_length(*dataType, dtLen);
-        with_length(*collSeq, csLen);
-    }
-    return rc;
-}
-
-int sqlite3_create_function_interop(sqlite3 *db, const char *name, int nargs, int textRep, void *user,
-    void (*func)(sqlite3_context *, int, sqlite3_value **), void (*step)(sqlite3_context *, int, sqlite3_value **),
-    void (*final)(sqlite3_context *), int needCollSeq)
-{
-    (void)needCollSeq;
-    return sqlite3_create_function(db, name, nargs, textRep, user, func, step, final);
-}
-
-const char *interop_libversion(void) { return "1.0.111.0"; }
-const char *interop_sourceid(void) { return sqlite3_sourceid(); }
-int interop_compileoption_used(const char *name) { return sqlite3_compileoption_used(name); }
-const char *interop_compileoption_get(int n) { return sqlite3_compileoption_get(n); }

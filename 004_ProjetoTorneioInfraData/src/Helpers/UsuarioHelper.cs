@@ -1,11 +1,10 @@
 using System.Security.Claims;
-using System.Threading;
 
 namespace ProjetoTorneio.Infra.Data.Helpers
 {
     /// <summary>
-    /// Reads the signed-in user's gym code from the current principal, where the sign-in puts it
-    /// as a claim.
+    /// Reads the signed-in user's gym code from the current principal (the thread's), where the
+    /// sign-in puts it as a claim.
     /// </summary>
     public static class UsuarioHelper
     {
@@ -17,8 +16,7 @@ namespace ProjetoTorneio.Infra.Data.Helpers
         /// </summary>
         public static int ObterCodigoAcademia()
         {
-            var principal = ClaimsPrincipal.Current ?? Thread.CurrentPrincipal as ClaimsPrincipal;
-            var claim = principal == null ? null : principal.FindFirst(ClaimCodigoAcademia);
+            var claim = ClaimsPrincipal.Current.FindFirst(ClaimCodigoAcademia);
             int codigo;
             return claim != null && int.TryParse(claim.Value, out codigo) ? codigo : -1;
         }
