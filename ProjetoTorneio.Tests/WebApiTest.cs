@@ -168,9 +168,7 @@ namespace ProjetoTorneio.Tests
             foreach (var rota in new[] { "pais", "premiacao", "premiacaocategoria", "responsavelacademia/info?id=1" })
             {
                 _cliente.DefaultRequestHeaders.Authorization = null;
-                var resposta = Enviar(HttpMethod.Get, rota);
-                Assert.Equal(HttpStatusCode.Unauthorized, resposta.StatusCode);
-                Assert.Equal("Basic", resposta.Headers.WwwAuthenticate.ToString().Substring(0, 5));
+                Assert.Equal(HttpStatusCode.Unauthorized, Enviar(HttpMethod.Get, rota).StatusCode);
                 Entrar("admin@exemplo.com", "errada");
                 Assert.Equal(HttpStatusCode.Unauthorized, Enviar(HttpMethod.Get, rota).StatusCode);
             }

@@ -62,29 +62,7 @@ namespace ProjetoTorneio.WebApi.Filters
 
         public Task ChallengeAsync(HttpAuthenticationChallengeContext context, CancellationToken cancellationToken)
         {
-            context.Result = new AddChallengeOnUnauthorizedResult(context.Result);
             return Task.FromResult(0);
-        }
-
-        /// <summary>
-        /// Adds WWW-Authenticate: Basic to a 401 answer, so the caller knows how to sign in.
-        /// </summary>
-        private class AddChallengeOnUnauthorizedResult : System.Web.Http.IHttpActionResult
-        {
-            private readonly System.Web.Http.IHttpActionResult _inner;
-
-            public AddChallengeOnUnauthorizedResult(System.Web.Http.IHttpActionResult inner)
-            {
-                _inner = inner;
-            }
-
-            public async Task<HttpResponseMessage> ExecuteAsync(CancellationToken cancellationToken)
-            {
-                var response = await _inner.ExecuteAsync(cancellationToken);
-                if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized && response.Headers.WwwAuthenticate.Count == 0)
-                    response.Headers.WwwAuthenticate.Add(new AuthenticationHeaderValue("Basic", "realm=\"ProjetoTorneio\""));
-                return response;
-            }
         }
     }
 }
