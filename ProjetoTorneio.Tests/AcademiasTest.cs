@@ -39,7 +39,7 @@ namespace ProjetoTorneio.Tests
             var salva = _banco.Servico<IAcademiaAppService>().Selecionar(academia.Id);
             Assert.Equal(1, salva.Ativo);
             Assert.Equal(DateTime.Today, salva.DataCad.Date);
-            Assert.Equal(new[] { "{\"Id\":1,\"Nome\":\"DOJO CENTRAL\",\"Telefone\":\"\",\"Celular\":\"\",\"Email\":\"dojo@exemplo.com\",\"Cidade\":\"SANTOS / SP\"}" },
+            Assert.Equal(new[] { "{\"Id\":1,\"Nome\":\"DOJO CENTRAL\",\"Telefone\":null,\"Celular\":null,\"Email\":\"dojo@exemplo.com\",\"Cidade\":\"SANTOS / SP\"}" },
                 LocalidadesTest.Linhas(_banco.Servico<IAcademiaAppService>().Listar()));
 
             var app = _banco.Servico<IAcademiaAppService>();
@@ -74,6 +74,7 @@ namespace ProjetoTorneio.Tests
             var semAtletas = _banco.Servico<IAcademiaAppService>();
             semAtletas.Excluir(semAtletas.Selecionar(inativa.Id));
             Assert.Null(_banco.Servico<IAcademiaAppService>().Selecionar(inativa.Id));
+            Assert.Equal("Exclusão não realizada ! Existem registros vinculados !", Assert.ThrowsAny<Exception>(() => _banco.Servico<IAcademiaAppService>().Excluir(inativa)).Message);
         }
 
         [Fact]
@@ -128,6 +129,7 @@ namespace ProjetoTorneio.Tests
             _banco.Servico<IAtletaAcademiaAppService>().Excluir(BancoDeTeste.Copia(alterado));
             Assert.Empty(_banco.Servico<IAtletaAcademiaAppService>().PesquisarPorAcademia(outra.Id));
             Assert.Null(_banco.Servico<IAtletaAppService>().Selecionar(bia.AtletaId));
+            Assert.Null(_banco.Servico<IUsuarioAppService>().Selecionar(bia.Atleta.UsuarioId));
         }
 
         [Fact]
@@ -140,6 +142,17 @@ namespace ProjetoTorneio.Tests
             Assert.Equal("Identidade já existe !", Assert.ThrowsAny<Exception>(() => _banco.CadastrarAtleta(academia.Id, "Outra", "", 111)).Message);
             Assert.Equal("Academia inválida !", Assert.ThrowsAny<Exception>(() => _banco.CadastrarAtleta(0, "Outra", "outra@exemplo.com")).Message);
             Assert.Single(_banco.Servico<IAtletaAcademiaAppService>().PesquisarPorAcademia(academia.Id));
+
+            // The academy sent as an object is added as a new, nameless one, which the database
+            // refuses: the user and athlete saved before it are undone and the failure reaches
+            // the caller.
+            var comAcademia = new AtletaAcademia
+            {
+                AcademiaId = academia.Id, Academia = new Academia { Id = academia.Id },
+                Atleta = new Atleta { Nome = "Outra", NomeIdent = "Outra", DataNasc = new DateTime(1990, 5, 17), CidadeId = 1, GraduacaoId = 1, Usuario = new Usuario { Email = "outra@exemplo.com" } }
+            };
+            Assert.ThrowsAny<Exception>(() => _banco.Servico<IAtletaAcademiaAppService>().Adicionar(comAcademia));
+            _banco.CadastrarAtleta(academia.Id, "Outra", "outra@exemplo.com");
         }
 
         [Fact]

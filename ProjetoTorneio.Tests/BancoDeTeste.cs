@@ -91,7 +91,7 @@ namespace ProjetoTorneio.Tests
             return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(entidade, ajustes));
         }
 
-        private void Executar(string sql)
+        internal void Executar(string sql)
         {
             using (var conexao = new SQLiteConnection("data source=" + Path.Combine(Pasta, "torneio.db")))
             using (var comando = conexao.CreateCommand())

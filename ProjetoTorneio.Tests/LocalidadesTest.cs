@@ -31,7 +31,7 @@ namespace ProjetoTorneio.Tests
             var continente = new Continente { Nome = "América do Sul" };
             _banco.Servico<IContinenteAppService>().Adicionar(continente);
             var pais = new Pais { Nome = "Brasil", ContinenteId = continente.Id, CodigoArea = 55 };
-            _banco.Servico<IPaisAppService>().Adicionar(pais);
+            Assert.Same(pais, _banco.Servico<IPaisAppService>().Adicionar(pais));
             var estado = new Estado { Sigla = "sp", PaisId = pais.Id };
             _banco.Servico<IEstadoAppService>().Adicionar(estado);
             var cidade = new Cidade { Nome = "São Paulo", EstadoId = estado.Id };
@@ -98,6 +98,16 @@ namespace ProjetoTorneio.Tests
             Assert.Null(_banco.Servico<IPaisAppService>().Selecionar(999));
             Assert.Equal("Alteração não realizada !", Assert.ThrowsAny<Exception>(() => _banco.Servico<IPaisAppService>().Alterar(new Pais { Id = 999, Nome = "Japão", ContinenteId = continente.Id })).Message);
             Assert.Equal("Exclusão não realizada ! Existem registros vinculados !", Assert.ThrowsAny<Exception>(() => _banco.Servico<IContinenteAppService>().Excluir(new Continente { Id = 999 })).Message);
+        }
+
+        [Fact]
+        public void Gravar_nao_altera_linhas_apenas_lidas()
+        {
+            _banco.Executar("INSERT INTO Continentes (Nome) VALUES ('Europa');");
+            var app = _banco.Servico<IContinenteAppService>();
+            app.Selecionar(1);
+            app.Adicionar(new Continente { Nome = "Ásia" });
+            Assert.Equal("Europa", _banco.Servico<IContinenteAppService>().Selecionar(1).Nome);
         }
     }
 }

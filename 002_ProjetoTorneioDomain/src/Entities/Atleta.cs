@@ -52,7 +52,7 @@ namespace ProjetoTorneio.Domain.Entities
             AssertionConcern.AssertArgumentLength(Nome, 1, 200, Mensagens.NomeInvalido);
             AssertionConcern.AssertArgumentLength(NomeIdent, 1, 200,"Nome de Identificação inválido !");
             // DataNasc is a non-nullable DateTime, so an unset date arrives as DateTime.MinValue.
-            AssertionConcern.AssertArgumentNotNull(DataNasc, "Data de nascimento inválida !");
+            AssertionConcern.AssertArgumentNotNull(DataNasc == DateTime.MinValue ? (DateTime?)null : DataNasc, "Data de nascimento inválida !");
             AssertionConcern.AssertArgumentRange(CidadeId, 1, 999999, "Cidade inválida !");
             AssertionConcern.AssertArgumentRange(GraduacaoId, 1, 999999, "Graduação inválida !");
 

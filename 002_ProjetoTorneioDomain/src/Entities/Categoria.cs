@@ -67,10 +67,9 @@ namespace ProjetoTorneio.Domain.Entities
             AssertionConcern.AssertArgumentRange(Convert.ToDouble(PesoInicial.Value), 0, 300, "Peso inicial inválido !");
             AssertionConcern.AssertArgumentRange(Convert.ToDouble(PesoFinal.Value), 0, 300, "Peso final inválido !");
             AssertionConcern.AssertArgumentLength(Descricao, 1, 200, Mensagens.DescricaoInvalida);
-            // ClasseId and DivisaoId are nullable, and .Value throws InvalidOperationException
-            // when they are null, before the range check runs.
-            AssertionConcern.AssertArgumentRange(ClasseId.Value, 1, 999999, "Classe inválida !");
-            AssertionConcern.AssertArgumentRange(DivisaoId.Value, 1, 999999, "Divisão inválida !");
+            // ClasseId and DivisaoId are nullable; an empty one is read as 0 and fails the range.
+            AssertionConcern.AssertArgumentRange(ClasseId.GetValueOrDefault(), 1, 999999, "Classe inválida !");
+            AssertionConcern.AssertArgumentRange(DivisaoId.GetValueOrDefault(), 1, 999999, "Divisão inválida !");
         }
     }
 }

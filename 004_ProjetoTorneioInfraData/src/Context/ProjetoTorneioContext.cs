@@ -93,15 +93,15 @@ namespace ProjetoTorneio.Infra.Data.Context
         }
 
         /// <summary>
-        /// Upper-cases every string property on every tracked entry, unchanged and deleted entries
-        /// included, before saving.
+        /// Upper-cases every string property on every added or modified entry before saving.
         /// </summary>
         public override int SaveChanges()
         {            
             // Properties named Email, Facebook, Twitter and Site keep their case; the check is by
             // exact name on any entity.
             var properties = from p in ChangeTracker.Entries() from prop in p.Entity.GetType().GetProperties()             
-                             where Type.GetTypeCode(prop.PropertyType) == TypeCode.String 
+                             where (p.State == EntityState.Added || p.State == EntityState.Modified)
+                             && Type.GetTypeCode(prop.PropertyType) == TypeCode.String 
                              && prop.Name != "Email" && prop.Name != "Facebook" && prop.Name != "Twitter" && prop.Name != "Site"
                              select new
                              {
@@ -110,9 +110,8 @@ namespace ProjetoTorneio.Infra.Data.Context
                              };
             foreach (var prop in properties)
             {
-                // Convert.ToString turns a null string into an empty one, so null text columns are
-                // saved as "" after this pass.
-                prop.Property.SetValue(prop.Entry.Entity, Convert.ToString(prop.Property.GetValue(prop.Entry.Entity, null)).ToUpper(), null); 
+                // A null string stays null.
+                prop.Property.SetValue(prop.Entry.Entity, ((string)prop.Property.GetValue(prop.Entry.Entity, null))?.ToUpper(), null); 
             }
 
             return base.SaveChanges();

@@ -22,13 +22,13 @@ namespace ProjetoTorneio.Infra.Data.Context
             int result = 0;
             try
             {
-                // Any save failure is caught and written to the console, and 0 is returned, so
-                // callers see failure only as a zero count.
+                // A save failure is written to the console and thrown on to the caller.
                 result = _db.SaveChanges();
             }
             catch (Exception e)
             {
                 Console.WriteLine((e.InnerException ?? e).Message);
+                throw;
             }
 
             return result;

@@ -239,7 +239,7 @@ namespace ProjetoTorneio.Infra.Data.Migrations
                         FaturaID = c.Int(),
                     })
                 .PrimaryKey(t => t.InscricaoID)
-                .ForeignKey("dbo.CategoriasTorneio", t => t.CategoriaId)
+                .ForeignKey("dbo.CategoriasTorneio", t => new { t.CategoriaId, t.TorneioId })
                 .ForeignKey("dbo.Graduacoes", t => t.GraduacaoId)
                 .ForeignKey("dbo.ResponsaveisAcademia", t => t.ResponsavelAcaId)
                 .ForeignKey("dbo.Torneios", t => t.TorneioId)
@@ -533,7 +533,7 @@ namespace ProjetoTorneio.Infra.Data.Migrations
                         UsuarioAlteracao = c.String(maxLength: 200),
                     })
                 .PrimaryKey(t => new { t.TorneioId, t.CatTorneioId })
-                .ForeignKey("dbo.CategoriasTorneio", t => t.CatTorneioId)
+                .ForeignKey("dbo.CategoriasTorneio", t => new { t.CatTorneioId, t.TorneioId })
                 .ForeignKey("dbo.Torneios", t => t.TorneioId)
                 .Index(t => t.TorneioId)
                 .Index(t => t.CatTorneioId);
@@ -563,7 +563,7 @@ namespace ProjetoTorneio.Infra.Data.Migrations
             DropForeignKey("dbo.AcademiasTorneio", "TorneioId", "dbo.Torneios");
             DropForeignKey("dbo.Torneios", "CidadeId", "dbo.Cidades");
             DropForeignKey("dbo.ValorInscricoes", "TorneioId", "dbo.Torneios");
-            DropForeignKey("dbo.ValorInscricoes", "CatTorneioId", "dbo.CategoriasTorneio");
+            DropForeignKey("dbo.ValorInscricoes", new[] { "CatTorneioId", "TorneioId" }, "dbo.CategoriasTorneio");
             DropForeignKey("dbo.CategoriasTorneio", "TorneioId", "dbo.Torneios");
             DropForeignKey("dbo.PremCategoria", "PremiacaoId", "dbo.Premiacoes");
             DropForeignKey("dbo.ValPremios", "PremiacaoId", "dbo.Premiacoes");
@@ -572,7 +572,7 @@ namespace ProjetoTorneio.Infra.Data.Migrations
             DropForeignKey("dbo.Inscricoes", "TorneioId", "dbo.Torneios");
             DropForeignKey("dbo.Inscricoes", "ResponsavelAcaId", "dbo.ResponsaveisAcademia");
             DropForeignKey("dbo.Inscricoes", "GraduacaoId", "dbo.Graduacoes");
-            DropForeignKey("dbo.Inscricoes", "CategoriaId", "dbo.CategoriasTorneio");
+            DropForeignKey("dbo.Inscricoes", new[] { "CategoriaId", "TorneioId" }, "dbo.CategoriasTorneio");
             DropForeignKey("dbo.Inscricoes", "AtletaAcaId", "dbo.AtletasAcademia");
             DropForeignKey("dbo.AtletasAcademia", "AtletaId", "dbo.Atletas");
             DropForeignKey("dbo.Atletas", "UsuarioId", "dbo.Usuarios");

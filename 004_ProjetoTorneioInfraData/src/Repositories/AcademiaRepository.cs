@@ -180,6 +180,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             catch
             {
                 _Db.DesfazerTransacao();
+                throw;
             }
         }
 

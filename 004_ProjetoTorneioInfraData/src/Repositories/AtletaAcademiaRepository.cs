@@ -41,13 +41,22 @@ namespace ProjetoTorneio.Infra.Data.Repositories
 
         public override void Excluir(AtletaAcademia obj)
         {
-            // The athlete and its gym link are removed inside one transaction so neither is left
-            // without the other.
+            // The athlete, its gym link and its user are removed inside one transaction so none
+            // is left without the others. The user is read first, as deleting detaches the athlete.
+            var usuario = obj.Atleta.Usuario;
             _Db.IniciarTransacao();
-
-            _atletaRepository.Excluir(obj.Atleta);
-            base.Excluir(obj);
-            _Db.SalvarTransacao();
+            try
+            {
+                _atletaRepository.Excluir(obj.Atleta);
+                _usuarioApp.Excluir(usuario);
+                base.Excluir(obj);
+                _Db.SalvarTransacao();
+            }
+            catch
+            {
+                _Db.DesfazerTransacao();
+                throw;
+            }
 
         }
 
@@ -121,10 +130,9 @@ namespace ProjetoTorneio.Infra.Data.Repositories
                 _Db.IniciarTransacao();
 
 
-                // The user is added first because the athlete needs its id, taken as the highest
-                // id after the insert.
+                // The user is added first because the athlete needs its id, which the insert sets.
                 _usuarioApp.Adicionar(obj.Atleta.Usuario);
-                obj.Atleta.UsuarioId = _usuarioApp.MaiorId();
+                obj.Atleta.UsuarioId = obj.Atleta.Usuario.Id;
 
                 obj.Ativo = 1;
                 obj.Atleta.DataCad = DateTime.Now;
@@ -148,14 +156,13 @@ namespace ProjetoTorneio.Infra.Data.Repositories
                 _Db.Salvar();
 
                 _Db.SalvarTransacao();
-                return null;
+                return obj;
             }
             catch
             {
-                // Any failure rolls back the user, athlete and link together; both paths return
-                // null.
+                // Any failure rolls back the user, athlete and link together and is thrown on.
                 _Db.DesfazerTransacao();
-                return null;
+                throw;
             }
         }
 

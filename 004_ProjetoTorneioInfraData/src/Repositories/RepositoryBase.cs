@@ -34,8 +34,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             {
                 throw new InvalidOperationException("Cadastro não realizado !");
             }
-            // The saved entity is not returned; callers always receive the default value.
-            return default(TEntity);
+            return obj;
         }
 
         /// <summary>

@@ -52,10 +52,5 @@ namespace ProjetoTorneio.Infra.Data.Repositories
         {
             return dbSet.Where(u => u.Email.ToUpper() == email.ToUpper() && u.Id != id).Count() > 0;
         }
-
-        public int MaiorId()
-        {
-            return dbSet.Max(u => u.Id);
-        }
     }
 }

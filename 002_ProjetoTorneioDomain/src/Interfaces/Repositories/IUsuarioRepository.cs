@@ -11,7 +11,5 @@ namespace ProjetoTorneio.Domain.Interfaces.Repositories
         int? RetornaCodigoAcademia(Usuario user);
 
         bool EmailExiste(string email, int id);
-
-        int MaiorId();
     }
 }
