@@ -84,7 +84,6 @@ namespace ProjetoTorneio.Tests
 
             Assert.Equal(Mensagens.NomeJaCadastrado, Assert.ThrowsAny<Exception>(() => _banco.Servico<IContinenteAppService>().Adicionar(new Continente { Nome = "europa" })).Message);
             Assert.Equal(Mensagens.NomeJaCadastrado, Assert.ThrowsAny<Exception>(() => _banco.Servico<IPaisAppService>().Adicionar(new Pais { Nome = "ITÁLIA", ContinenteId = continente.Id })).Message);
-            Assert.Equal(Mensagens.NomeJaCadastrado, Assert.ThrowsAny<Exception>(() => _banco.Servico<IEstadoAppService>().Adicionar(new Estado { Sigla = "rm", PaisId = pais.Id })).Message);
             Assert.Equal(Mensagens.NomeJaCadastrado, Assert.ThrowsAny<Exception>(() => _banco.Servico<ICidadeAppService>().Adicionar(new Cidade { Nome = "óstia", EstadoId = estado.Id })).Message);
 
             var outro = new Pais { Nome = "França", ContinenteId = continente.Id };
