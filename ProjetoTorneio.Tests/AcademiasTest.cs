@@ -50,11 +50,11 @@ namespace ProjetoTorneio.Tests
             Assert.Single(app.PesquisarPorNome("antigo", inativa.Id, false));
             Assert.Empty(app.PesquisarPorCodigo(inativa.Id, true));
             Assert.Equal("DOJO ANTIGO", app.PesquisarPorCodigo(inativa.Id, false).Single().Nome);
-            Assert.Null(app.SelecionarB(inativa.Id));
-            var b = Newtonsoft.Json.Linq.JObject.FromObject(app.SelecionarB(academia.Id));
-            Assert.Equal("DOJO CENTRAL", (string)b["Nome"]);
-            Assert.Equal(1, (int)b["EstadoId"]);
-            Assert.Equal(1, (int)b["EstadoPaisId"]);
+            Assert.Null(app.SelecionarAtiva(inativa.Id));
+            var ativa = Newtonsoft.Json.Linq.JObject.FromObject(app.SelecionarAtiva(academia.Id));
+            Assert.Equal("DOJO CENTRAL", (string)ativa["Nome"]);
+            Assert.Equal(1, (int)ativa["EstadoId"]);
+            Assert.Equal(1, (int)ativa["EstadoPaisId"]);
 
             var alterar = _banco.Servico<IAcademiaAppService>();
             var academiaAlterada = alterar.Selecionar(academia.Id);

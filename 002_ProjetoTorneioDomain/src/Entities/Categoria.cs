@@ -38,8 +38,8 @@ namespace ProjetoTorneio.Domain.Entities
             //Remove os campos que tem o valor nulo e substitui pelo zero
             IdadeInicial = IdadeInicial ?? 0;
             IdadeFinal = IdadeFinal ?? 0;
-            PesoInicial = PesoInicial ?? 0; ;
-            PesoFinal = PesoFinal ?? 0; ;
+            PesoInicial = PesoInicial ?? 0;
+            PesoFinal = PesoFinal ?? 0;
 
             //Validação: caso esteja nulo ou vazio chama exception
             if (IdadeInicial == 0 && IdadeFinal == 0)

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace ProjetoTorneio.Domain.Services
 {
     /// <summary>
-    /// Service for gyms. It adds name and code searches and SelecionarB to the CRUD calls inherited
-    /// from ServiceBase, and passes every call straight to the repository.
+    /// Service for gyms. It adds name and code searches and SelecionarAtiva to the CRUD calls
+    /// inherited from ServiceBase, and passes every call straight to the repository.
     /// </summary>
     public class AcademiaService : ServiceBase<Academia>, IAcademiaService
     {
@@ -54,9 +54,9 @@ namespace ProjetoTorneio.Domain.Services
         /// Returns object rather than Academia, so callers have to cast or inspect the result
         /// themselves.
         /// </summary>
-        public object SelecionarB(int id)
+        public object SelecionarAtiva(int id)
         {
-            return _academiaRepository.SelecionarB(id);
+            return _academiaRepository.SelecionarAtiva(id);
         }
     }
 }

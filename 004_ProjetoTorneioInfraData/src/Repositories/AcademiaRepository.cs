@@ -130,7 +130,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
         /// Returns an untracked projection of one active gym. It gives null when the Id is missing
         /// or the gym is inactive.
         /// </summary>
-        public object SelecionarB(int id)
+        public object SelecionarAtiva(int id)
         {
             return dbSet.AsNoTracking().Where(a => a.Ativo > 0)
             .Select(d => new

@@ -18,17 +18,17 @@ namespace ProjetoTorneio.Infra.Data.Repositories
     public class AtletaAcademiaRepository : RepositoryBase<AtletaAcademia>, IAtletaAcademiaRepository
     {
         private readonly IAtletaRepository _atletaRepository;
-        private readonly IUsuarioRepository _usuarioApp;
+        private readonly IUsuarioRepository _usuarioRepository;
 
 
         public AtletaAcademiaRepository(IUnitOfWork Db,
               IAtletaRepository atletaRepository,
-              IUsuarioRepository usuarioApp
+              IUsuarioRepository usuarioRepository
             )
             : base(Db)
         {
             _atletaRepository = atletaRepository;
-            _usuarioApp = usuarioApp;
+            _usuarioRepository = usuarioRepository;
         }
 
         public IEnumerable<AtletaAcademia> PesquisarPorAcademia(int codigoAcademia)
@@ -48,7 +48,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             try
             {
                 _atletaRepository.Excluir(obj.Atleta);
-                _usuarioApp.Excluir(usuario);
+                _usuarioRepository.Excluir(usuario);
                 base.Excluir(obj);
                 _Db.SalvarTransacao();
             }
@@ -110,7 +110,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             // Checks are skipped for an empty e-mail and for an identity number of zero or less,
             // so these may repeat.
             if (!string.IsNullOrEmpty(obj.Atleta.Usuario.Email))
-                if (_usuarioApp.EmailExiste(obj.Atleta.Usuario.Email, obj.Atleta.Usuario.Id))
+                if (_usuarioRepository.EmailExiste(obj.Atleta.Usuario.Email, obj.Atleta.Usuario.Id))
                     throw new Exception("Email já existe !");
 
             if (obj.Atleta.Identidade.GetValueOrDefault(0) > 0)
@@ -131,7 +131,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
 
 
                 // The user is added first because the athlete needs its id, which the insert sets.
-                _usuarioApp.Adicionar(obj.Atleta.Usuario);
+                _usuarioRepository.Adicionar(obj.Atleta.Usuario);
                 obj.Atleta.UsuarioId = obj.Atleta.Usuario.Id;
 
                 obj.Ativo = 1;

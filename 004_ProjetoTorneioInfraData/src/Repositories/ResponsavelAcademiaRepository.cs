@@ -12,14 +12,13 @@ namespace ProjetoTorneio.Infra.Data.Repositories
     public class ResponsavelAcademiaRepository : RepositoryBase<ResponsavelAcademia>, IResponsavelAcademiaRepository
     {
         /// <summary>
-        /// Despite the name, this is the athlete repository, used to delete the linked Responsavel
-        /// record.
+        /// The athlete repository, used to delete the linked Responsavel record.
         /// </summary>
-        private readonly IAtletaRepository _responsavelRepository;
+        private readonly IAtletaRepository _atletaRepository;
 
-        public ResponsavelAcademiaRepository(IUnitOfWork Db, IAtletaRepository responsavelRepository) : base(Db)
+        public ResponsavelAcademiaRepository(IUnitOfWork Db, IAtletaRepository atletaRepository) : base(Db)
         {
-            _responsavelRepository = responsavelRepository;
+            _atletaRepository = atletaRepository;
         }
 
         public IEnumerable<ResponsavelAcademia> PesquisarPorAcademia(int codigoAcademia)
@@ -31,7 +30,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
         {
             // The linked Responsavel is deleted before the ResponsavelAcademia row; each deletion
             // saves separately, so a failure in the second leaves the first already removed.
-            _responsavelRepository.Excluir(obj.Responsavel);
+            _atletaRepository.Excluir(obj.Responsavel);
             base.Excluir(obj);
         }
 
@@ -41,7 +40,7 @@ namespace ProjetoTorneio.Infra.Data.Repositories
             {
                 // Linked records are deleted one by one, each saving immediately, while the link
                 // rows are only marked and wait for a later save.
-                _responsavelRepository.Excluir(r.Responsavel);
+                _atletaRepository.Excluir(r.Responsavel);
             }
             base.Excluir(objs);
         }

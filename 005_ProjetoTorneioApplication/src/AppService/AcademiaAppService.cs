@@ -41,9 +41,9 @@ namespace ProjetoTorneio.Application.AppService
         /// Returns object rather than Academia, so callers must cast or inspect the result
         /// themselves.
         /// </summary>
-        public object SelecionarB(int id)
+        public object SelecionarAtiva(int id)
         {
-            return _academiaService.SelecionarB(id);
+            return _academiaService.SelecionarAtiva(id);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace ProjetoTorneio.Application.Interfaces
         /// <summary>
         /// Loosely typed as object, unlike Selecionar, which returns the entity type.
         /// </summary>
-        object SelecionarB(int id);
+        object SelecionarAtiva(int id);
 
     }
 }

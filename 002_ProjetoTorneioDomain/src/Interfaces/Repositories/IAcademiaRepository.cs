@@ -11,6 +11,6 @@ namespace ProjetoTorneio.Domain.Interfaces.Repositories
 
         IEnumerable<Academia> PesquisarPorCodigo(int codigoAcademia, bool somenteAtivas);
 
-        object SelecionarB(int id);
+        object SelecionarAtiva(int id);
     }
 }
