@@ -8,7 +8,7 @@ namespace ProjetoTorneio.Infra.Data.Context
     public interface IUnitOfWork
     {
         /// <summary>
-        /// Returns the number of rows written, or 0 on failure.
+        /// Returns the number of rows written; a failure is thrown on to the caller.
         /// </summary>
         int Salvar();
         DbContext Db { get; }

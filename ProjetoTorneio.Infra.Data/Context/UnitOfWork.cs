@@ -19,19 +19,16 @@ namespace ProjetoTorneio.Infra.Data.Context
 
         public int Salvar()
         {
-            int result = 0;
             try
             {
                 // A save failure is written to the console and thrown on to the caller.
-                result = _db.SaveChanges();
+                return _db.SaveChanges();
             }
             catch (Exception e)
             {
                 Console.WriteLine((e.InnerException ?? e).Message);
                 throw;
             }
-
-            return result;
         }
 
         public void Dispose()
